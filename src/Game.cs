@@ -49,6 +49,7 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 			game.time = 20;
 			game.score = 0;
 			((javax.swing.text.JTextComponent)game.scoreTF).setText(java.lang.String.valueOf(game.score));
+			((javax.swing.text.JTextComponent)game.timeLeftTF).setText(java.lang.String.valueOf(game.time));
 		}
 	}
 
