@@ -363,11 +363,6 @@ namespace javax.swing
             {
                 this.layout = layout;
             }
-
-            internal Spring spring(Component comp, int min, int pref, int max)
-            {
-                return layout.spring(comp, min, pref, max);
-            }
         }
 
         public class SequentialGroup : Group
@@ -389,7 +384,7 @@ namespace javax.swing
 
             public virtual SequentialGroup addComponent(Component comp, int min, int pref, int max)
             {
-                springs.Add(spring(comp, min, pref, max));
+                springs.Add(layout.spring(comp, min, pref, max));
                 return this;
             }
 
@@ -469,13 +464,13 @@ namespace javax.swing
 
             public virtual ParallelGroup addComponent(Component comp)
             {
-                springs.Add(spring(comp, -1, -1, -1));
+                springs.Add(layout.spring(comp, -1, -1, -1));
                 return this;
             }
 
             public virtual ParallelGroup addComponent(Component comp, Alignment alignment, int min, int pref, int max)
             {
-                Spring added = spring(comp, min, pref, max);
+                Spring added = layout.spring(comp, min, pref, max);
                 added.alignment = alignment;
                 springs.Add(added);
                 return this;
