@@ -204,15 +204,17 @@ namespace javax.swing
             int width = parent.getSize().Width - insets.left - insets.right;
             int height = parent.getSize().Height - insets.top - insets.bottom;
             List<Component> children = parent.components;
-            int extra = height - children.Sum(c => c.getPreferredSize().height);
-            long room = children.Sum(c => (long)c.getMaximumSize().height - c.getPreferredSize().height);
+            Dimension[] prefs = children.Select(c => c.getPreferredSize()).ToArray();
+            Dimension[] maxes = children.Select(c => c.getMaximumSize()).ToArray();
+            int extra = height - prefs.Sum(d => d.height);
+            long room = maxes.Sum(d => (long)d.height) - prefs.Sum(d => (long)d.height);
             int y = insets.top;
-            foreach (Component comp in children)
+            for (int i = 0; i < children.Count; i++)
             {
-                Dimension pref = comp.getPreferredSize(), max = comp.getMaximumSize();
+                Dimension pref = prefs[i], max = maxes[i];
                 int h = pref.height + (extra > 0 && room > 0 ? (int)(extra * (max.height - (long)pref.height) / room) : 0);
                 int w = global::System.Math.Min(width, max.width);
-                comp.setBounds(insets.left + (int)((width - w) * comp.getAlignmentX()), y, w, h);
+                children[i].setBounds(insets.left + (int)((width - w) * children[i].getAlignmentX()), y, w, h);
                 y += h;
             }
         }
