@@ -70,14 +70,20 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 			try
 			{
 				// Each button's thread stops once time is no longer positive. Its face can still
-				// show for the whole cycle that began just before: up to 499 ms hidden, up to 3999
-				// ms raised, then 2000 ms down.
+				// show for the cycle that began just before: up to 499 ms hidden, up to 3999 ms
+				// raised. Time is checked again once the face is down, so no check is more than
+				// 4.5 s after the last, and the thread ends in the 6 s that time stays at 0 or below
+				// before it is set back to 20.
 				while (game.time > 0)
 				{
 					java.lang.Thread.sleep(game.random.nextInt(500));
 					game.up(game.moleBtns[btnNo]);
 					java.lang.Thread.sleep(game.random.nextInt(4000));
 					game.down(game.moleBtns[btnNo]);
+					if (game.time <= 0)
+					{
+						break;
+					}
 					java.lang.Thread.sleep(2000L);
 				}
 			}

@@ -16,7 +16,7 @@ public class ThreeDigits : Object
       double k = 2.0;
       // Math.round(3.1234) gives 3, which prints as 3.0 once stored in a double.
       double round = Math.round(3.1234);
-      String.format("%.3f", new object[1]{(object) Double.valueOf(k)});
+      java.lang.System.@out.println(String.format("%.3f", new object[1]{(object) Double.valueOf(k)}));
       java.lang.System.@out.println(k);
       java.lang.System.@out.println(round);
       java.lang.System.@out.println();

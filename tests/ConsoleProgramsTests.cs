@@ -18,7 +18,7 @@ public class ConsoleProgramsTests
     [Fact]
     public void ThreeDigitsPrintsDoublesAsJavaDoes()
     {
-        Assert.Equal("2.0\n3.0\n\n", Run.Launch(out _, "ThreeDigits"));
+        Assert.Equal("2.000\n2.0\n3.0\n\n", Run.Launch(out _, "ThreeDigits"));
     }
 
     [Fact]

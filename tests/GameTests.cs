@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Ui = java.awt.Ui;
@@ -45,5 +46,32 @@ public class GameTests
         Assert.Equal(Color.Red.ToArgb(), raised.BackColor.ToArgb());
         Ui.run(() => ((Button)raised).PerformClick());
         Assert.Equal("1", score.Text);
+    }
+
+    [Fact]
+    public void AMoleThreadWhoseCycleOutlastsTheRoundEndsWithIt()
+    {
+        Form window = Run.Window("Game");
+        var game = (Game)window.Tag;
+        Control mole = Run.Peers<JButton>(window).First(b => b.Text.Trim() != "Start");
+        const BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+        FieldInfo time = typeof(Game).GetField("time", own);
+        typeof(Game).GetField("random", own).SetValue(game, new LongestSleeps());
+        time.SetValue(game, 1);
+        typeof(Game).GetMethod("moleAction", own).Invoke(game, new object[] { 0 });
+
+        // Time runs out while the face is up; 6 s later (to -1, then Game Over's 5 s) it is back at 20.
+        Thread.Sleep(100);
+        time.SetValue(game, 0);
+        Thread.Sleep(6000);
+        time.SetValue(game, 20);
+        Thread.Sleep(1500);
+
+        Assert.Equal("(-_-)", Ui.call(() => mole.Text));
+    }
+
+    private class LongestSleeps : java.util.Random
+    {
+        public override int nextInt(int bound) => bound - 1;
     }
 }
