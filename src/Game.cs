@@ -20,25 +20,20 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 				// second, and time ends at -1.
 				while (game.time >= 0)
 				{
-					((javax.swing.text.JTextComponent)game.timeLeftTF).setText(java.lang.String.valueOf(game.time));
+					game.timeLeftTF.setText(java.lang.String.valueOf(game.time));
 					java.lang.Thread.sleep(1000L);
 					game.time = game.time - 1;
 				}
-				((javax.swing.AbstractButton)game.startBtn).setText("Game Over!");
-				javax.swing.JButton[] array = game.moleBtns;
-				int num = array.Length;
-				int num2 = 0;
-				while (num2 < num)
+				game.startBtn.setText("Game Over!");
+				foreach (javax.swing.JButton btn in game.moleBtns)
 				{
-					javax.swing.JButton btn = array[num2];
 					game.down(btn);
-					num2++;
 				}
 				// Keeps "Game Over!" and the lowered faces visible for 5 seconds before Start can
 				// be pressed again.
 				java.lang.Thread.sleep(5000L);
-				((javax.swing.AbstractButton)game.startBtn).setText("Start");
-				((javax.swing.AbstractButton)game.startBtn).setEnabled(true);
+				game.startBtn.setText("Start");
+				game.startBtn.setEnabled(true);
 			}
 			catch (java.lang.InterruptedException)
 			{
@@ -48,8 +43,8 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 			// seconds and a score of 0.
 			game.time = 20;
 			game.score = 0;
-			((javax.swing.text.JTextComponent)game.scoreTF).setText(java.lang.String.valueOf(game.score));
-			((javax.swing.text.JTextComponent)game.timeLeftTF).setText(java.lang.String.valueOf(game.time));
+			game.scoreTF.setText(java.lang.String.valueOf(game.score));
+			game.timeLeftTF.setText(java.lang.String.valueOf(game.time));
 		}
 	}
 
@@ -116,20 +111,20 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 
 	private void up(javax.swing.JButton btn)
 	{
-		((javax.swing.AbstractButton)btn).setText("(\u2229_\u2229)");
-		((javax.swing.JComponent)btn).setBackground(java.awt.Color.YELLOW);
+		btn.setText("(\u2229_\u2229)");
+		btn.setBackground(java.awt.Color.YELLOW);
 	}
 
 	private void hit(javax.swing.JButton btn)
 	{
-		((javax.swing.AbstractButton)btn).setText("(XoX)");
-		((javax.swing.JComponent)btn).setBackground(java.awt.Color.RED);
+		btn.setText("(XoX)");
+		btn.setBackground(java.awt.Color.RED);
 	}
 
 	private void down(javax.swing.JButton btn)
 	{
-		((javax.swing.AbstractButton)btn).setText("(-_-)");
-		((javax.swing.JComponent)btn).setBackground(java.awt.Color.LIGHT_GRAY);
+		btn.setText("(-_-)");
+		btn.setBackground(java.awt.Color.LIGHT_GRAY);
 	}
 
 	public Game()
@@ -142,36 +137,36 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 		time = 20;
 		score = 0;
 		contentPane = new javax.swing.JPanel();
-		((javax.swing.JComponent)contentPane).setBorder((javax.swing.border.Border)new javax.swing.border.EmptyBorder(5, 5, 5, 5));
-		((java.awt.Container)contentPane).setLayout((java.awt.LayoutManager)new javax.swing.BoxLayout((java.awt.Container)contentPane, 1));
+		contentPane.setBorder(new javax.swing.border.EmptyBorder(5, 5, 5, 5));
+		contentPane.setLayout(new javax.swing.BoxLayout(contentPane, 1));
 		pane1 = new javax.swing.JPanel();
 		pane2 = new javax.swing.JPanel();
-		((javax.swing.JComponent)pane1).setBackground(new java.awt.Color(176, 224, 230));
-		((javax.swing.JComponent)pane2).setBackground(new java.awt.Color(255, 250, 205));
-		((javax.swing.JComponent)pane2).setPreferredSize(new java.awt.Dimension(400, 500));
-		((java.awt.Container)pane2).setLayout((java.awt.LayoutManager)new java.awt.GridLayout(4, 5, 15, 15));
-		((javax.swing.JComponent)pane2).setBorder((javax.swing.border.Border)new javax.swing.border.EmptyBorder(10, 10, 10, 10));
-		((java.awt.Container)contentPane).add((java.awt.Component)pane1);
-		((java.awt.Container)contentPane).add((java.awt.Component)pane2);
+		pane1.setBackground(new java.awt.Color(176, 224, 230));
+		pane2.setBackground(new java.awt.Color(255, 250, 205));
+		pane2.setPreferredSize(new java.awt.Dimension(400, 500));
+		pane2.setLayout(new java.awt.GridLayout(4, 5, 15, 15));
+		pane2.setBorder(new javax.swing.border.EmptyBorder(10, 10, 10, 10));
+		contentPane.add(pane1);
+		contentPane.add(pane2);
 		startBtn = new javax.swing.JButton(" Start ");
 		javax.swing.JLabel timeLabel = new javax.swing.JLabel("Time Left: ");
 		javax.swing.JLabel scoreLabel = new javax.swing.JLabel("Score: ");
 		timeLeftTF.setColumns(8);
 		scoreTF.setColumns(8);
-		((javax.swing.text.JTextComponent)timeLeftTF).setEditable(false);
-		((javax.swing.text.JTextComponent)scoreTF).setEditable(false);
-		((javax.swing.text.JTextComponent)scoreTF).setText(java.lang.String.valueOf(score));
-		((javax.swing.text.JTextComponent)timeLeftTF).setText(java.lang.String.valueOf(time));
-		((java.awt.Container)pane1).add((java.awt.Component)startBtn);
-		((java.awt.Container)pane1).add((java.awt.Component)timeLabel);
-		((java.awt.Container)pane1).add((java.awt.Component)timeLeftTF);
-		((java.awt.Container)pane1).add((java.awt.Component)scoreLabel);
-		((java.awt.Container)pane1).add((java.awt.Component)scoreTF);
+		timeLeftTF.setEditable(false);
+		scoreTF.setEditable(false);
+		scoreTF.setText(java.lang.String.valueOf(score));
+		timeLeftTF.setText(java.lang.String.valueOf(time));
+		pane1.add(startBtn);
+		pane1.add(timeLabel);
+		pane1.add(timeLeftTF);
+		pane1.add(scoreLabel);
+		pane1.add(scoreTF);
 		java.awt.Font font = new java.awt.Font("Calibri Light", 0, 22);
-		((javax.swing.JComponent)startBtn).setFont(font);
-		((javax.swing.JComponent)timeLabel).setFont(font);
+		startBtn.setFont(font);
+		timeLabel.setFont(font);
 		timeLeftTF.setFont(font);
-		((javax.swing.JComponent)scoreLabel).setFont(font);
+		scoreLabel.setFont(font);
 		scoreTF.setFont(font);
 		// Thirty-two buttons go into a GridLayout of 4 rows, so the layout works out the columns
 		// itself: 32 / 4 = 8 columns. The 5 in the layout only counts when rows is 0.
@@ -180,27 +175,27 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 		while (i < moleBtns.Length)
 		{
 			moleBtns[i] = new javax.swing.JButton();
-			((javax.swing.JComponent)moleBtns[i]).setFont(new java.awt.Font("Calibri", 1, 20));
+			moleBtns[i].setFont(new java.awt.Font("Calibri", 1, 20));
 			down(moleBtns[i]);
-			((java.awt.Container)pane2).add((java.awt.Component)moleBtns[i]);
+			pane2.add(moleBtns[i]);
 			i++;
 		}
 		listen();
-		setContentPane((java.awt.Container)contentPane);
-		((java.awt.Window)this).setBounds(350, 150, 1000, 600);
-		((java.awt.Frame)this).setTitle("Homework 7 by Alex Doe");
+		setContentPane(contentPane);
+		setBounds(350, 150, 1000, 600);
+		setTitle("Homework 7 by Alex Doe");
 		// The value 3 is JFrame.EXIT_ON_CLOSE, so closing the window ends the process along with
 		// any timer threads still running.
 		setDefaultCloseOperation(3);
-		((java.awt.Window)this).setVisible(true);
+		setVisible(true);
 	}
 
 	private void listen()
 	{
-		((javax.swing.AbstractButton)startBtn).addActionListener((java.awt.@event.ActionListener)(object)this);
+		startBtn.addActionListener(this);
 		for (int i = 0; i < moleBtns.Length; i++)
 		{
-			((javax.swing.AbstractButton)moleBtns[i]).addActionListener((java.awt.@event.ActionListener)(object)this);
+			moleBtns[i].addActionListener(this);
 		}
 	}
 
@@ -222,9 +217,9 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 	{
 		// A click on Start also reaches the loop below, but it matches no button there, so it
 		// changes nothing else.
-		if ((object)((java.util.EventObject)evt).getSource() == (object)startBtn)
+		if (evt.getSource() == startBtn)
 		{
-			((javax.swing.AbstractButton)startBtn).setEnabled(false);
+			startBtn.setEnabled(false);
 			countDown();
 			int i = 0;
 			while (i < moleBtns.Length)
@@ -237,7 +232,7 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 		{
 			// Clicks on buttons are ignored once time reaches 0, so faces clicked after the
 			// countdown score nothing.
-			if ((object)((java.util.EventObject)evt).getSource() != (object)moleBtns[i] || time <= 0)
+			if (evt.getSource() != moleBtns[i] || time <= 0)
 			{
 				continue;
 			}
@@ -248,11 +243,11 @@ public class Game : javax.swing.JFrame, java.awt.@event.ActionListener
 				// Only a raised face, shown by its yellow background, scores a point. Hitting it
 				// turns it red, so clicking the same face again scores nothing until the next
 				// up().
-				if (((java.awt.Component)moleBtns[i]).getBackground().equals((object)java.awt.Color.YELLOW))
+				if (moleBtns[i].getBackground().equals(java.awt.Color.YELLOW))
 				{
 					lock (scoreTF)
 					{
-						((javax.swing.text.JTextComponent)scoreTF).setText(java.lang.String.valueOf(++score));
+						scoreTF.setText(java.lang.String.valueOf(++score));
 					}
 					hit(moleBtns[i]);
 				}
@@ -324,31 +319,31 @@ public class WhyHashSetChange : java.lang.Object
 		num = whyHashSetChange.foo4(num);
 		global::java.lang.System.@out.println(num);
 		global::java.util.HashSet hashSet = new global::java.util.HashSet();
-		((global::java.util.Set)hashSet).add((object)new global::java.util.ArrayList());
+		hashSet.add(new global::java.util.ArrayList());
 		// The copy constructor copies the element references, so both sets hold the same
 		// ArrayList. Adding 100 through hashSet2 shows up in both, and both print [[100]].
-		global::java.util.HashSet hashSet2 = new global::java.util.HashSet((global::java.util.Collection)hashSet);
-		global::java.util.Iterator iterator = ((global::java.util.Set)hashSet2).iterator();
+		global::java.util.HashSet hashSet2 = new global::java.util.HashSet(hashSet);
+		global::java.util.Iterator iterator = hashSet2.iterator();
 		global::java.util.ArrayList arrayList;
 		while (iterator.hasNext())
 		{
 			arrayList = (global::java.util.ArrayList)iterator.next();
-			arrayList.add((object)global::java.lang.Integer.valueOf(100));
+			arrayList.add(global::java.lang.Integer.valueOf(100));
 		}
-		global::java.lang.System.@out.println((object)hashSet);
-		global::java.lang.System.@out.println((object)hashSet2);
+		global::java.lang.System.@out.println(hashSet);
+		global::java.lang.System.@out.println(hashSet2);
 		global::java.util.HashSet hashSet3 = new global::java.util.HashSet();
-		((global::java.util.Set)hashSet3).add((object)global::java.lang.Integer.valueOf(1));
-		((global::java.util.Set)hashSet3).add((object)global::java.lang.Integer.valueOf(2));
-		global::java.util.HashSet hashSet4 = new global::java.util.HashSet((global::java.util.Collection)hashSet3);
-		global::java.util.Iterator iterator2 = ((global::java.util.Set)hashSet3).iterator();
+		hashSet3.add(global::java.lang.Integer.valueOf(1));
+		hashSet3.add(global::java.lang.Integer.valueOf(2));
+		global::java.util.HashSet hashSet4 = new global::java.util.HashSet(hashSet3);
+		global::java.util.Iterator iterator2 = hashSet3.iterator();
 		global::java.lang.Integer value;
 		while (iterator2.hasNext())
 		{
 			value = (global::java.lang.Integer)iterator2.next();
-			((global::java.util.Set)hashSet4).add((object)value);
+			hashSet4.add(value);
 		}
-		iterator2 = ((global::java.util.Set)hashSet4).iterator();
+		iterator2 = hashSet4.iterator();
 		while (iterator2.hasNext())
 		{
 			value = (global::java.lang.Integer)iterator2.next();
@@ -356,25 +351,25 @@ public class WhyHashSetChange : java.lang.Object
 			// print [1, 2].
 			global::java.lang.Integer.valueOf(value.intValue() + 100);
 		}
-		global::java.lang.System.@out.println((object)hashSet3);
-		global::java.lang.System.@out.println((object)hashSet4);
+		global::java.lang.System.@out.println(hashSet3);
+		global::java.lang.System.@out.println(hashSet4);
 		global::java.util.ArrayList arrayList2 = new global::java.util.ArrayList();
-		arrayList2.add((object)new global::java.util.ArrayList());
+		arrayList2.add(new global::java.util.ArrayList());
 		// As with the sets, the inner list is shared, so both outer lists print [[200]].
-		global::java.util.ArrayList arrayList3 = new global::java.util.ArrayList((global::java.util.Collection)arrayList2);
+		global::java.util.ArrayList arrayList3 = new global::java.util.ArrayList(arrayList2);
 		global::java.util.Iterator iterator3 = arrayList3.iterator();
 		global::java.util.ArrayList arrayList4;
 		while (iterator3.hasNext())
 		{
 			arrayList4 = (global::java.util.ArrayList)iterator3.next();
-			arrayList4.add((object)global::java.lang.Integer.valueOf(200));
+			arrayList4.add(global::java.lang.Integer.valueOf(200));
 		}
-		global::java.lang.System.@out.println((object)arrayList2);
-		global::java.lang.System.@out.println((object)arrayList3);
+		global::java.lang.System.@out.println(arrayList2);
+		global::java.lang.System.@out.println(arrayList3);
 		arrayList4 = new global::java.util.ArrayList();
-		arrayList4.add((object)global::java.lang.Integer.valueOf(3));
-		arrayList4.add((object)global::java.lang.Integer.valueOf(4));
-		global::java.util.ArrayList arrayList5 = new global::java.util.ArrayList((global::java.util.Collection)arrayList4);
+		arrayList4.add(global::java.lang.Integer.valueOf(3));
+		arrayList4.add(global::java.lang.Integer.valueOf(4));
+		global::java.util.ArrayList arrayList5 = new global::java.util.ArrayList(arrayList4);
 		global::java.util.Iterator iterator4 = arrayList5.iterator();
 		while (iterator4.hasNext())
 		{
@@ -382,18 +377,18 @@ public class WhyHashSetChange : java.lang.Object
 			// The sum is discarded, so both lists print [3, 4].
 			global::java.lang.Integer.valueOf(item.intValue() + 10);
 		}
-		global::java.lang.System.@out.println((object)arrayList4);
-		global::java.lang.System.@out.println((object)arrayList5);
+		global::java.lang.System.@out.println(arrayList4);
+		global::java.lang.System.@out.println(arrayList5);
 		global::java.util.ArrayList arrayList6 = new global::java.util.ArrayList();
-		arrayList6.add((object)new global::java.lang.StringBuilder("a"));
-		arrayList6.add((object)new global::java.lang.StringBuilder("b"));
+		arrayList6.add(new global::java.lang.StringBuilder("a"));
+		arrayList6.add(new global::java.lang.StringBuilder("b"));
 		global::java.util.ArrayList arrayList7 = new global::java.util.ArrayList();
 		for (int j = 0; j < arrayList6.size(); j++)
 		{
 			// Each element is a new StringBuilder built from the old one's text, so appending
 			// "!!!" changes only arrayList7. That prints [a!!!, b!!!], while arrayList6 stays [a,
 			// b].
-			arrayList7.add((object)new global::java.lang.StringBuilder(global::java.lang.CharSequence.Cast(arrayList6.get(j))));
+			arrayList7.add(new global::java.lang.StringBuilder(global::java.lang.CharSequence.Cast(arrayList6.get(j))));
 		}
 		global::java.util.Iterator iterator5 = arrayList7.iterator();
 		while (iterator5.hasNext())
@@ -401,7 +396,7 @@ public class WhyHashSetChange : java.lang.Object
 			global::java.lang.StringBuilder obj = (global::java.lang.StringBuilder)iterator5.next();
 			obj.append("!!!");
 		}
-		global::java.lang.System.@out.println((object)arrayList6);
-		global::java.lang.System.@out.println((object)arrayList7);
+		global::java.lang.System.@out.println(arrayList6);
+		global::java.lang.System.@out.println(arrayList7);
 	}
 }
