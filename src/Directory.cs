@@ -23,9 +23,9 @@ public class Directory : Object
     public Directory()
       : base()
     {
-      this.map1 = (Map) new HashMap();
-      this.map2 = (Map) new HashMap();
-      this.map3 = (Map) new HashMap();
+      this.map1 = new HashMap();
+      this.map2 = new HashMap();
+      this.map3 = new HashMap();
     }
 
     [Throws(new string[] {"java.lang.IllegalArgumentException"})]
@@ -41,28 +41,28 @@ public class Directory : Object
       {
         // The Andrew ID is the unique key. A duplicate ID throws and leaves all three maps
         // unchanged.
-        if (!this.map1.containsKey((object) s.getAndrewId()))
+        if (!this.map1.containsKey(s.getAndrewId()))
         {
-          this.map1.put((object) s.getAndrewId(), (object) s);
+          this.map1.put(s.getAndrewId(), s);
           // Several students may share a first name, so the first student with a name creates its
           // list and later ones append to it.
-          if (!this.map2.containsKey((object) s.getFirstName()))
+          if (!this.map2.containsKey(s.getFirstName()))
           {
             ArrayList arrayList = new ArrayList();
-            ((List) arrayList).add((object) s);
-            this.map2.put((object) s.getFirstName(), (object) arrayList);
+            arrayList.add(s);
+            this.map2.put(s.getFirstName(), arrayList);
           }
           else
-            ((List)this.map2.get((object) s.getFirstName())).add((object) s);
+            ((List)this.map2.get(s.getFirstName())).add(s);
           // Last names are grouped the same way as first names.
-          if (!this.map3.containsKey((object) s.getLastName()))
+          if (!this.map3.containsKey(s.getLastName()))
           {
             ArrayList arrayList = new ArrayList();
-            ((List) arrayList).add((object) s);
-            this.map3.put((object) s.getLastName(), (object) arrayList);
+            arrayList.add(s);
+            this.map3.put(s.getLastName(), arrayList);
           }
           else
-            ((List)this.map3.get((object) s.getLastName())).add((object) s);
+            ((List)this.map3.get(s.getLastName())).add(s);
         }
         else
           throw new IllegalArgumentException();
@@ -72,22 +72,20 @@ public class Directory : Object
     [LineNumberTable(new byte[] {70, 98, 99, 139, 110, 114, 126, 130})]
     public virtual Student searchByAndrewId(string andrewId)
     {
-      string str = andrewId;
-      if (str == null)
+      if (andrewId == null)
       {
         throw new IllegalArgumentException();
       }
       else
       {
         // An unknown ID returns null rather than throwing. Only a null ID throws.
-        if (this.map1.containsKey((object) str))
+        if (this.map1.containsKey(andrewId))
         {
-          Student student1 = (Student) this.map1.get((object) str);
+          Student student1 = (Student) this.map1.get(andrewId);
           // Returns a copy, so changes by the caller do not reach the stored record.
-          Student student2 = new Student(student1.getAndrewId(), student1.getFirstName(), student1.getLastName(), student1.getPhoneNumber());
-          return student2;
+          return new Student(student1.getAndrewId(), student1.getFirstName(), student1.getLastName(), student1.getPhoneNumber());
         }
-        return (Student) null;
+        return null;
       }
     }
 
@@ -101,33 +99,32 @@ public class Directory : Object
       }
       else
       {
-        string str = andrewId;
         // Deleting an ID that is not present throws, and no map is changed.
-        if (!this.map1.containsKey((object) str))
+        if (!this.map1.containsKey(andrewId))
           throw new IllegalArgumentException();
-        Student student = (Student) this.map1.get((object) str);
+        Student student = (Student) this.map1.get(andrewId);
         // The student is read from map1 before removal, because its names are needed to find its
         // entries in the two name lists.
-        this.map1.remove((object) str);
-        Iterator iterator1 = ((List)this.map2.get((object) student.getFirstName())).iterator();
+        this.map1.remove(andrewId);
+        Iterator iterator1 = ((List)this.map2.get(student.getFirstName())).iterator();
         while (iterator1.hasNext())
         {
           Student entry = (Student) iterator1.next();
           // Matches on Andrew ID, which is unique, so at most one entry is removed. The loop stops
           // at once, before the iterator can see the modified list.
-          if (String.instancehelper_equals(entry.getAndrewId(), (object) student.getAndrewId()))
+          if (String.instancehelper_equals(entry.getAndrewId(), student.getAndrewId()))
           {
-            ((List)this.map2.get((object) student.getFirstName())).remove((object) entry);
+            ((List)this.map2.get(student.getFirstName())).remove(entry);
             break;
           }
         }
-        Iterator iterator2 = ((List)this.map3.get((object) student.getLastName())).iterator();
+        Iterator iterator2 = ((List)this.map3.get(student.getLastName())).iterator();
         while (iterator2.hasNext())
         {
           Student entry = (Student) iterator2.next();
-          if (String.instancehelper_equals(entry.getAndrewId(), (object) student.getAndrewId()))
+          if (String.instancehelper_equals(entry.getAndrewId(), student.getAndrewId()))
           {
-            ((List)this.map3.get((object) student.getLastName())).remove((object) entry);
+            ((List)this.map3.get(student.getLastName())).remove(entry);
             break;
           }
         }
@@ -142,24 +139,24 @@ public class Directory : Object
       // A null name yields null, while an unknown name yields an empty list.
       if (firstName == null)
       {
-        list1 = (List) null;
+        list1 = null;
       }
       else
       {
-        if (this.map2.containsKey((object) firstName))
+        if (this.map2.containsKey(firstName))
         {
           // Builds new Student copies, so neither the returned list nor its elements are the
           // stored ones.
           ArrayList arrayList = new ArrayList();
-          Iterator iterator = ((List)this.map2.get((object) firstName)).iterator();
+          Iterator iterator = ((List)this.map2.get(firstName)).iterator();
           while (iterator.hasNext())
           {
             Student student = (Student) iterator.next();
-            ((List) arrayList).add((object) new Student(student.getAndrewId(), student.getFirstName(), student.getLastName(), student.getPhoneNumber()));
+            arrayList.add(new Student(student.getAndrewId(), student.getFirstName(), student.getLastName(), student.getPhoneNumber()));
           }
-          return (List) arrayList;
+          return arrayList;
         }
-        list1 = (List) new ArrayList();
+        list1 = new ArrayList();
       }
       return list1;
     }
@@ -171,25 +168,24 @@ public class Directory : Object
       List list1;
       if (lastName == null)
       {
-        list1 = (List) null;
+        list1 = null;
       }
       else
       {
         // Same rules as the first-name search: null gives null, an unknown name gives an empty
         // list, and a hit gives copies.
-        if (this.map3.containsKey((object) lastName))
+        if (this.map3.containsKey(lastName))
         {
-          ArrayList arrayList1 = new ArrayList();
-          Iterator iterator = ((List)this.map3.get((object) lastName)).iterator();
-          ArrayList arrayList2 = arrayList1;
+          ArrayList arrayList = new ArrayList();
+          Iterator iterator = ((List)this.map3.get(lastName)).iterator();
           while (iterator.hasNext())
           {
             Student student = (Student) iterator.next();
-            ((List) arrayList2).add((object) new Student(student.getAndrewId(), student.getFirstName(), student.getLastName(), student.getPhoneNumber()));
+            arrayList.add(new Student(student.getAndrewId(), student.getFirstName(), student.getLastName(), student.getPhoneNumber()));
           }
-          return (List) arrayList1;
+          return arrayList;
         }
-        list1 = (List) new ArrayList();
+        list1 = new ArrayList();
       }
       return list1;
     }
