@@ -32,30 +32,25 @@ public class Student : Object
     /// builder.
     /// </summary>
     public override string toString() {
-        string text = new StringBuilder(String.valueOf(firstName)).append(" ").append(lastName).append(" (Andrew ID: ")
+        return new StringBuilder(String.valueOf(firstName)).append(" ").append(lastName).append(" (Andrew ID: ")
             .append(andrewId).append(", Phone Number: ").append(phoneNumber).append(")")
             .toString();
-        return text;
     }
 
     public virtual string getAndrewId() {
-        string text = String.newhelper(andrewId);
-        return text;
+        return String.newhelper(andrewId);
     }
 
     public virtual string getFirstName() {
-        string text = String.newhelper(firstName);
-        return text;
+        return String.newhelper(firstName);
     }
 
     public virtual string getLastName() {
-        string text = String.newhelper(lastName);
-        return text;
+        return String.newhelper(lastName);
     }
 
     public virtual string getPhoneNumber() {
-        string text = String.newhelper(phoneNumber);
-        return text;
+        return String.newhelper(phoneNumber);
     }
 
     /// <summary>
@@ -71,14 +66,12 @@ public class Student : Object
     /// </summary>
     public virtual void setFirstName(string firstName) {
         if (firstName == null) {
-            string message = "name is null";
-            throw new IllegalArgumentException(message);
+            throw new IllegalArgumentException("name is null");
         }
 
         if (String.instancehelper_trim(firstName).Equals(""))
         {
-            string message2 = "name is empty";
-            throw new IllegalArgumentException(message2);
+            throw new IllegalArgumentException("name is empty");
         }
 
         this.firstName = firstName;
@@ -86,14 +79,12 @@ public class Student : Object
 
     public virtual void setLastName(string lastName) {
         if (lastName == null) {
-            string message = "name is null";
-            throw new IllegalArgumentException(message);
+            throw new IllegalArgumentException("name is null");
         }
 
         if (String.instancehelper_trim(lastName).Equals(""))
         {
-            string message2 = "name is empty";
-            throw new IllegalArgumentException(message2);
+            throw new IllegalArgumentException("name is empty");
         }
 
         this.lastName = lastName;
@@ -104,14 +95,12 @@ public class Student : Object
     /// </summary>
     public virtual void setPhoneNumber(string phoneNumber) {
         if (phoneNumber == null) {
-            string message = "name is null";
-            throw new IllegalArgumentException(message);
+            throw new IllegalArgumentException("name is null");
         }
 
         if (String.instancehelper_trim(phoneNumber).Equals(""))
         {
-            string message2 = "name is empty";
-            throw new IllegalArgumentException(message2);
+            throw new IllegalArgumentException("name is empty");
         }
 
         this.phoneNumber = phoneNumber;
